@@ -17,7 +17,7 @@ namespace Symbol
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public API() {}
+		public API() {m_InfoChanges = new InfoChanges(this);}
 
 		/// <summary>
 		/// Return XML text of device.
@@ -68,6 +68,9 @@ namespace Symbol
 		/// <param name="p_oldInfo">Info from snapshot</param>
 		protected abstract void 
 			Restore(object p_oldInfo);
+
+		// the snapshots of this API
+		private InfoChanges m_InfoChanges;
 
 		
 	}

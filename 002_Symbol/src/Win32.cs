@@ -115,6 +115,12 @@ namespace Symbol
 		static public string 
 			PlatformType  {get {if (isCE) return "CE"; else return "Other";}}
 
+		/// <summary>
+		/// True only when the program runs on Windows CE.
+		/// </summary>
+		static private bool 
+			isCE {get {return Environment.OSVersion.Platform == PlatformID.WinCE;}}
+
 
 		#endregion
 

@@ -11,6 +11,15 @@ namespace Barcode
     {
         public DecoderParams()
         {
+            UPCE0Params = new dpUPCE0();
+            UPCAParams = new dpUPCA();
+            EAN8Params = new dpEAN8();
+            CODABARParams = new dpCODABAR();
+            MSIParams = new dpMSI();
+            CODE39Params = new dpCODE39();
+            D2OF5Params = new dpD2OF5();
+            I2OF5Params = new dpI2OF5();
+            CODE128Params = new dpCODE128();
         }
 
         /// <summary>

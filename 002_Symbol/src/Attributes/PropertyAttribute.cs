@@ -300,6 +300,22 @@ namespace Symbol.Attributes
 	public partial class PropertyNameAttribute : Attribute
 	{
 		/// <summary>
+		/// Name a property that must be implemented.
+		/// </summary>
+		/// <param name="p_name">name of the property</param>
+		public PropertyNameAttribute(string p_name) : this(p_name, false) {}
+
+		/// <summary>
+		/// Name a property.
+		/// </summary>
+		/// <param name="p_name">name of the property</param>
+		/// <param name="p_optional">true when the property doesn't have to be implemented</param>
+		public PropertyNameAttribute(string p_name, bool p_optional) {m_name = p_name; m_optional = p_optional;}
+
+		private string m_name;
+		private bool m_optional;
+
+		/// <summary>
 		/// The Name of the Property
 		/// </summary>
 		public string s 
@@ -318,6 +334,14 @@ namespace Symbol.Attributes
 	public partial class HelpTextAttribute : Attribute
 	{
 		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_help">help text of the property</param>
+		public HelpTextAttribute(string p_help) {m_help = p_help;}
+
+		private string m_help;
+
+		/// <summary>
 		/// Help text of Property
 		/// </summary>
 		public string s {get { return m_help; }}
@@ -329,6 +353,15 @@ namespace Symbol.Attributes
 	/// </summary>
 	public partial class PropertyTypeAttribute : Attribute
 	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_type">type of the property</param>
+		/// <param name="p_strType">type as string: enum, uint16_t, uint32_t, int, bool or string</param>
+		public PropertyTypeAttribute(Type p_type, string p_strType) {m_type = p_type; m_strType = p_strType;}
+
+		private Type m_type;
+		private string m_strType;
 
 		/// <summary>
 		/// Type, uint, int, bool, string
@@ -379,6 +412,14 @@ namespace Symbol.Attributes
 	public partial class PropertyReadOnlyAttribute : Attribute
 	{
 		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_readOnly">true for a read only property</param>
+		public PropertyReadOnlyAttribute(bool p_readOnly) {m_readOnly = p_readOnly;}
+
+		private bool m_readOnly;
+
+		/// <summary>
 		/// Is this a read only attribute.
 		/// </summary>
 		public bool IsReadOnly {get{return m_readOnly;}}
@@ -388,6 +429,18 @@ namespace Symbol.Attributes
 	/// </summary>
 	public partial class PropertyRangeAttribute : Attribute
 	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_min">minimum value</param>
+		/// <param name="p_max">maximum value</param>
+		/// <param name="p_inc">incremental step</param>
+		public PropertyRangeAttribute(int p_min, int p_max, int p_inc) {m_min = p_min; m_max = p_max; m_inc = p_inc;}
+
+		private int m_min;
+		private int m_max;
+		private int m_inc;
+
 		/// <summary>
 		/// Minimum value for this attribute
 		/// </summary>
@@ -408,6 +461,18 @@ namespace Symbol.Attributes
 	public partial class PropertyClassAttribute : Attribute
 	{
 		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_type">type of class</param>
+		/// <param name="p_className">name of subclass</param>
+		/// <param name="p_classCode">attribute code of subclass, 0 for none</param>
+		public PropertyClassAttribute(Type p_type, string p_className, int p_classCode) {m_type = p_type; m_className = p_className; m_classCode = p_classCode;}
+
+		private Type m_type;
+		private string m_className;
+		private int m_classCode;
+
+		/// <summary>
 		/// Type of class, this could be enumerated, extended enumeration control or
 		/// a numeric 
 		/// </summary>
@@ -424,10 +489,23 @@ namespace Symbol.Attributes
 	};
 
 	/// <summary>
-	/// Enumeration value
+	/// Enumeration value; a property carries one for each of its values.
 	/// </summary>
+	[AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
 	public partial class PropertyValueAttribute : Attribute
 	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_s">name of value</param>
+		/// <param name="p_n">numeric code of value</param>
+		/// <param name="p_obj">object representation of value</param>
+		public PropertyValueAttribute(string p_s, int p_n, object p_obj) {m_s = p_s; m_n = p_n; m_obj = p_obj;}
+
+		private string m_s;
+		private int m_n;
+		private object m_obj;
+
 		/// <summary>
 		/// string name of value
 		/// </summary>

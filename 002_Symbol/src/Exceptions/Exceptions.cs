@@ -15,6 +15,15 @@ namespace Symbol.Exceptions
 	}
 
 	/// <summary>
+	/// Base of the exceptions thrown when the library is used wrongly.
+	/// </summary>
+	public class InvalidUsageException : Exception
+	{
+		public InvalidUsageException() {}
+		public InvalidUsageException(string p_Message) : base(p_Message) {}
+	}
+
+	/// <summary>
 	/// Thrown on an invalid data type.
 	/// </summary>
 	public class InvalidDataTypeException : InvalidUsageException

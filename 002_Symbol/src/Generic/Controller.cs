@@ -42,5 +42,8 @@ namespace Symbol.Generic
 			return;
 		}
 		#endregion
+
+		// the device that this controller uses
+		protected Device m_Device;
 	}
 }

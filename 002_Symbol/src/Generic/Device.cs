@@ -59,5 +59,8 @@ namespace Symbol.Generic
 		public static string 
 			SIMULATE {get {return "SIMULATE";}}
 		#endregion
+
+		private string m_deviceName;
+		private string m_friendlyName;
 	}
 }

@@ -37,5 +37,8 @@ namespace Symbol.Generic
 		public abstract void 
 			Dispose();
 		#endregion
+
+		// the actions of this reader, which the reader sets
+		protected Actions m_actions;
 	}
 }

@@ -24,6 +24,12 @@ namespace Symbol.Imaging
 		/// </summary>
 		public CapabilityInfo 
 			this [CapIDs p_CapID] {get {return default(CapabilityInfo);}}
+
+		/// <summary>
+		/// Chip set of the imager, from the driver; a desktop has no driver.
+		/// </summary>
+		public static string 
+			GetChipSet() {return null;}
 	}
 
 	/// <summary>

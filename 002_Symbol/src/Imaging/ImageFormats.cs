@@ -117,5 +117,13 @@ namespace Imaging
 			}
 		}
 
+		// the format settings, which CaptureInterface hands on to the imager
+		internal Symbol.Imaging.FileFormats m_fileFormat;
+		internal int m_jpegQuality;
+		internal int m_jpegSize;
+		internal bool m_flipHorizontal;
+		internal bool m_flipVertical;
+		internal int m_rotate;
+		internal bool m_negative;
 	}
 }

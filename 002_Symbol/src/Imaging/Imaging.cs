@@ -200,6 +200,29 @@ namespace Imaging
 		/// it.
 		/// </summary>
 		private ManualResetEvent m_imageTimeOut = new ManualResetEvent(false);
+
+		private string m_szImageFile;
+		private Control m_viewFinder;
+		private TRIGGER_ID m_triggerID;
+		private ImageFormats format_params;
+		private bool m_isImagerBusy;
+		private bool m_isImageRequest;
+		private bool m_isDeviceOpen;
+		private Trigger m_objTrigger;
+		private bool m_fApiInitialized;
+		private CaptureInterface m_captureInterface;
+		private MemoryStream m_imageStream;
+		private CaptureInterface m_config = new CaptureInterface();
+
+		/// <summary>
+		/// The capture interface that Enable configures. An interface that Config is pointed at
+		/// gets the image file name and the format settings.
+		/// </summary>
+		private CaptureInterface Config
+		{
+			get {return m_config;}
+			set {m_config = value; m_config.ImageFileName = m_szImageFile; m_config.SetFormatParams(format_params);}
+		}
 		
 		/// <summary>
         /// The callback function when a trigger occurs

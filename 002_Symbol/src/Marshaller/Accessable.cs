@@ -20,6 +20,79 @@ namespace Symbol.Marshaller
 		public virtual int 
 			i {get{return m_Index;}}
 
+		private int m_Index;
+	}
+
+	/// <summary>
+	/// Accessor of a uint field
+	/// </summary>
+	public class UintAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public UintAccessor(int p_Index) : base(p_Index) {}
+	}
+
+	/// <summary>
+	/// Accessor of a bool field
+	/// </summary>
+	public class BoolAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public BoolAccessor(int p_Index) : base(p_Index) {}
+	}
+
+	/// <summary>
+	/// Accessor of an object field
+	/// </summary>
+	public class ObjectAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public ObjectAccessor(int p_Index) : base(p_Index) {}
+	}
+
+	/// <summary>
+	/// Accessor of a UintObject field
+	/// </summary>
+	public class UintObjectAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public UintObjectAccessor(int p_Index) : base(p_Index) {}
+	}
+
+	/// <summary>
+	/// Accessor of a StringObject field
+	/// </summary>
+	public class StringObjectAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public StringObjectAccessor(int p_Index) : base(p_Index) {}
+	}
+
+	/// <summary>
+	/// Accessor of a FloatObject field
+	/// </summary>
+	public class FloatObjectAccessor : Accessor
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		/// <param name="p_Index">array index of object</param>
+		public FloatObjectAccessor(int p_Index) : base(p_Index) {}
 	}
 
 	#endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Symbol.Exceptions;
 using Symbol.Diag;
@@ -49,6 +50,40 @@ namespace Symbol.Marshaller
 		/// </summary>
 		public float 
 			f				{set{m_float = value;}}
+
+		/// <summary>
+		/// Copies the float at the memory location into this object.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to unmarshal from</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int
+			MarshalTo   (IntPtr p_MarshalAddress, int p_Size)
+		{
+			if (p_Size < sizeof(float))
+				return 1;
+			float[] value = new float[1];
+			Marshal.Copy(p_MarshalAddress, value, 0, 1);
+			m_float = value[0];
+			return 0;
+		}
+
+		/// <summary>
+		/// Copies the float of this object into the memory location.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to marshal to</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int 
+			UnmarshalFrom(IntPtr p_MarshalAddress, int p_Size)
+		{
+			if (p_Size < sizeof(float))
+				return 1;
+			Marshal.Copy(new float[]{m_float}, 0, p_MarshalAddress, 1);
+			return 0;
+		}
 		#endregion
+
+		private float m_float;
 	}
 }

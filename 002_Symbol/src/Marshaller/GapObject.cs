@@ -1,3 +1,4 @@
+using System;
 using Symbol.Exceptions;
 
 
@@ -21,5 +22,28 @@ namespace Symbol.Marshaller
 			m_gapSize = p_GapSize;
 		}
 		#endregion
+
+		#region Object manipulation functions
+		/// <summary>
+		/// A gap carries no value; it only needs its room in the allocated object.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to unmarshal from</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int
+			MarshalTo   (IntPtr p_MarshalAddress, int p_Size) {return (p_Size < m_gapSize) ? 1 : 0;}
+
+		/// <summary>
+		/// A gap writes nothing; it only needs its room in the allocated object.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to marshal to</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int 
+			UnmarshalFrom(IntPtr p_MarshalAddress, int p_Size) {return (p_Size < m_gapSize) ? 1 : 0;}
+		#endregion
+
+		// bytes of space inside the structure
+		private int m_gapSize;
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.InteropServices;
+using System.Text;
 using Symbol.Exceptions;
 
 
@@ -93,7 +95,53 @@ namespace Symbol.Marshaller
 		/// </summary>
 		public string 
 			s {set{if (m_native != null) m_native = value ;else m_utf8 = value;}}
+
+		/// <summary>
+		/// Copies the zero terminated string at the memory location into this object, as ASCII
+		/// or UTF-8 by the type of this string; fails when no terminator lies within p_Size.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to unmarshal from</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int
+			MarshalTo   (IntPtr p_MarshalAddress, int p_Size)
+		{
+			int length = 0;
+			while (length < p_Size && Marshal.ReadByte(p_MarshalAddress, length) != 0)
+				length++;
+			if (length >= p_Size)
+				return 1;
+			byte[] bytes = new byte[length];
+			Marshal.Copy(p_MarshalAddress, bytes, 0, length);
+			if (IsAscii)
+				m_native = Encoding.ASCII.GetString(bytes);
+			else
+				m_utf8 = Encoding.UTF8.GetString(bytes);
+			return 0;
+		}
+
+		/// <summary>
+		/// Copies the string of this object, zero terminated, into the memory location; fails
+		/// when it does not fit in p_Size bytes.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to marshal to</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int 
+			UnmarshalFrom(IntPtr p_MarshalAddress, int p_Size)
+		{
+			byte[] bytes = IsAscii ? Encoding.ASCII.GetBytes(m_native) : Encoding.UTF8.GetBytes(m_utf8 ?? "");
+			if (bytes.Length + 1 > p_Size)
+				return 1;
+			Marshal.Copy(bytes, 0, p_MarshalAddress, bytes.Length);
+			Marshal.WriteByte(p_MarshalAddress, bytes.Length, 0);
+			return 0;
+		}
 		#endregion
+
+		// the string when ASCII, else the UTF-8 string
+		private string m_native;
+		private string m_utf8;
 
 		#region String propeties
 		/// <summary>

@@ -6,7 +6,7 @@ namespace Symbol.Marshaller
 	/// <summary>
 	/// A simple class for mesages
 	/// </summary>
-	public partial class SymbolMessageWindow : MessageWindow1
+	public partial class SymbolMessageWindow : MessageWindow
 	{	
 		/// <summary>
 		/// Delegate for event notification
@@ -30,7 +30,7 @@ namespace Symbol.Marshaller
 					// Each add lowers m_EventCount while it is positive, so the count never drops
 					// below 0.
 					if (SymbolMessageWindow.m_EventCount > 0) SymbolMessageWindow.m_EventCount--;
-					Event = new EventHandler(Handler);
+					Event = Handler;
 				}
 				else
 				{
@@ -86,6 +86,14 @@ namespace Symbol.Marshaller
 		private MessageWindowNotify  Notify;
 
 		private static int m_EventCount;
+
+		// lock of AddToEventHandler and RemoveFromEventHandler
+		private static readonly object SyncObj = new object();
+
+		/// <summary>
+		/// Message number that this window answers (WM_APP).
+		/// </summary>
+		public const int WM_SYMBOL = 0x8000;
 
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Symbol.Exceptions;
 
 
@@ -53,6 +54,51 @@ namespace Symbol.Marshaller
 		/// </summary>
 		public uint 
 			u				{set{m_uint = value;}}
+
+		/// <summary>
+		/// Copies the unsigned value of m_memSize bytes at the memory location into this object.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to unmarshal from</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int
+			MarshalTo   (IntPtr p_MarshalAddress, int p_Size)
+		{
+			if (p_Size < m_memSize)
+				return 1;
+			switch (m_memSize)
+			{
+				case 1: m_uint = Marshal.ReadByte(p_MarshalAddress); return 0;
+				case 2: m_uint = (ushort)Marshal.ReadInt16(p_MarshalAddress); return 0;
+				case 4: m_uint = (uint)Marshal.ReadInt32(p_MarshalAddress); return 0;
+			}
+			return 1;
+		}
+
+		/// <summary>
+		/// Copies the value of this object into m_memSize bytes at the memory location; fails
+		/// when the value does not fit in them.
+		/// </summary>
+		/// <param name="p_MarshalAddress">The allocated memory location to marshal to</param>
+		/// <param name="p_Size">The total size of allocated object</param>
+		/// <returns>status 0 - success, !=0 failed</returns>
+		public override int 
+			UnmarshalFrom(IntPtr p_MarshalAddress, int p_Size)
+		{
+			if (p_Size < m_memSize || (m_memSize < 4 && (m_uint >> (8 * m_memSize)) != 0))
+				return 1;
+			switch (m_memSize)
+			{
+				case 1: Marshal.WriteByte(p_MarshalAddress, (byte)m_uint); return 0;
+				case 2: Marshal.WriteInt16(p_MarshalAddress, (short)m_uint); return 0;
+				case 4: Marshal.WriteInt32(p_MarshalAddress, (int)m_uint); return 0;
+			}
+			return 1;
+		}
 		#endregion
+
+		// the value, and the byte size of the underlying unsigned value
+		private uint m_uint;
+		private int m_memSize = 4;
 	}
 }
