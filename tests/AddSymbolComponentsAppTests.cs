@@ -26,6 +26,7 @@ public class AddSymbolComponentsAppTests
             process.StandardInput.WriteLine();
             string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
             Assert.True(process.WaitForExit(30000));
+            Assert.Equal(0, process.ExitCode);
             return output;
         }
     }
