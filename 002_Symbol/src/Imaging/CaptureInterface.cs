@@ -23,13 +23,16 @@ namespace Imaging
 		}
 
 		/// <summary>
-		/// Open the imager on the first imaging device, once, and hand it the format settings.
+		/// Open the imager on the first imaging device, once, and hand it the format settings
+		/// kept so far; later settings reach it through SetFormatParams.
 		/// </summary>
 		public void ConfigureCaptureDevice()
 		{
 			if(m_imager == null)
+			{
 				m_imager = new Imager(Symbol.Imaging.Device.AvailableDevices[0]);
-			ApplyFormatParams();
+				ApplyFormatParams();
+			}
 		}
 
 		/// <summary>
