@@ -22,14 +22,21 @@ namespace Barcode
             CODE128Params = new dpCODE128();
         }
 
+        private DisabledEnabled m_UPCE0;
+
         /// <summary>
         /// Each barcode type is a pair of entries: an on/off switch typed DisabledEnabled, and, for
         /// most types, a matching Params object with that type's options.
         /// </summary>
         public DisabledEnabled UPCE0
         {
+            get
+            {
+                return m_UPCE0;
+            }
             set
             {
+                m_UPCE0 = value;
             }
         }
 
@@ -42,10 +49,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_UPCA;
+
         public DisabledEnabled UPCA
         {
+            get
+            {
+                return m_UPCA;
+            }
             set
             {
+                m_UPCA = value;
             }
         }
 
@@ -54,10 +68,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_EAN8;
+
         public DisabledEnabled EAN8
         {
+            get
+            {
+                return m_EAN8;
+            }
             set
             {
+                m_EAN8 = value;
             }
         }
 
@@ -66,17 +87,31 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_EAN13;
+
         public DisabledEnabled EAN13
         {
+            get
+            {
+                return m_EAN13;
+            }
             set
             {
+                m_EAN13 = value;
             }
         }
 
+        private DisabledEnabled m_CODABAR;
+
         public DisabledEnabled CODABAR
         {
+            get
+            {
+                return m_CODABAR;
+            }
             set
             {
+                m_CODABAR = value;
             }
         }
 
@@ -85,10 +120,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_MSI;
+
         public DisabledEnabled MSI
         {
+            get
+            {
+                return m_MSI;
+            }
             set
             {
+                m_MSI = value;
             }
         }
 
@@ -97,10 +139,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_CODE39;
+
         public DisabledEnabled CODE39
         {
+            get
+            {
+                return m_CODE39;
+            }
             set
             {
+                m_CODE39 = value;
             }
         }
 
@@ -115,10 +164,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_D2OF5;
+
         public DisabledEnabled D2OF5
         {
+            get
+            {
+                return m_D2OF5;
+            }
             set
             {
+                m_D2OF5 = value;
             }
         }
 
@@ -127,10 +183,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_I2OF5;
+
         public DisabledEnabled I2OF5
         {
+            get
+            {
+                return m_I2OF5;
+            }
             set
             {
+                m_I2OF5 = value;
             }
         }
 
@@ -139,10 +202,17 @@ namespace Barcode
             get;
         }
 
+        private DisabledEnabled m_CODE128;
+
         public DisabledEnabled CODE128
         {
+            get
+            {
+                return m_CODE128;
+            }
             set
             {
+                m_CODE128 = value;
             }
         }
 
@@ -162,12 +232,21 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
+
+            private Symbol.Barcode.Code11CheckDigitCount m_CheckDigitCount;
 
             /// <summary>
             /// The check digit count is an enum from the Symbol.Barcode library, so the property
@@ -175,15 +254,27 @@ namespace Barcode
             /// </summary>
             public Symbol.Barcode.Code11CheckDigitCount CheckDigitCount
             {
+                get
+                {
+                    return m_CheckDigitCount;
+                }
                 set
                 {
+                    m_CheckDigitCount = value;
                 }
             }
 
+            private bool m_ReportCheckDigit;
+
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
         }
@@ -195,31 +286,59 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
+
+            private bool m_EAN128;
 
             public bool EAN128
             {
+                get
+                {
+                    return m_EAN128;
+                }
                 set
                 {
+                    m_EAN128 = value;
                 }
             }
+
+            private bool m_ISBT128;
 
             public bool ISBT128
             {
+                get
+                {
+                    return m_ISBT128;
+                }
                 set
                 {
+                    m_ISBT128 = value;
                 }
             }
 
+            private bool m_Other128;
+
             public bool Other128
             {
+                get
+                {
+                    return m_Other128;
+                }
                 set
                 {
+                    m_Other128 = value;
                 }
             }
         }
@@ -231,52 +350,101 @@ namespace Barcode
             {
             }
 
+            private bool m_VerifyCheckDigit;
+
             public bool VerifyCheckDigit
             {
+                get
+                {
+                    return m_VerifyCheckDigit;
+                }
                 set
                 {
+                    m_VerifyCheckDigit = value;
                 }
             }
+
+            private bool m_ReportCheckDigit;
 
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
+
+            private bool m_Concatenation;
 
             public bool Concatenation
             {
+                get
+                {
+                    return m_Concatenation;
+                }
                 set
                 {
+                    m_Concatenation = value;
                 }
             }
+
+            private bool m_FullAscii;
 
             public bool FullAscii
             {
+                get
+                {
+                    return m_FullAscii;
+                }
                 set
                 {
+                    m_FullAscii = value;
                 }
             }
+
+            private bool m_Redundancy;
 
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
+
+            private bool m_ConvertToCode32;
 
             public bool ConvertToCode32
             {
+                get
+                {
+                    return m_ConvertToCode32;
+                }
                 set
                 {
+                    m_ConvertToCode32 = value;
                 }
             }
 
+            private bool m_Code32Prefix;
+
             public bool Code32Prefix
             {
+                get
+                {
+                    return m_Code32Prefix;
+                }
                 set
                 {
+                    m_Code32Prefix = value;
                 }
             }
         }
@@ -288,24 +456,45 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
+
+            private bool m_ClsiEditing;
 
             public bool ClsiEditing
             {
+                get
+                {
+                    return m_ClsiEditing;
+                }
                 set
                 {
+                    m_ClsiEditing = value;
                 }
             }
 
+            private bool m_NotisEditing;
+
             public bool NotisEditing
             {
+                get
+                {
+                    return m_NotisEditing;
+                }
                 set
                 {
+                    m_NotisEditing = value;
                 }
             }
         }
@@ -317,10 +506,17 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
         }
@@ -332,10 +528,17 @@ namespace Barcode
             {
             }
 
+            private bool m_ConvertToEAN13;
+
             public bool ConvertToEAN13
             {
+                get
+                {
+                    return m_ConvertToEAN13;
+                }
                 set
                 {
+                    m_ConvertToEAN13 = value;
                 }
             }
         }
@@ -347,12 +550,21 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
+
+            private Symbol.Barcode.I2of5CheckDigitScheme m_CheckDigitScheme;
 
             /// <summary>
             /// This is an enum from the Symbol.Barcode library, so the grid offers its values as a
@@ -360,22 +572,41 @@ namespace Barcode
             /// </summary>
             public Symbol.Barcode.I2of5CheckDigitScheme CheckDigitScheme
             {
+                get
+                {
+                    return m_CheckDigitScheme;
+                }
                 set
                 {
+                    m_CheckDigitScheme = value;
                 }
             }
+
+            private bool m_ReportCheckDigit;
 
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
 
+            private bool m_ConvertToEAN13;
+
             public bool ConvertToEAN13
             {
+                get
+                {
+                    return m_ConvertToEAN13;
+                }
                 set
                 {
+                    m_ConvertToEAN13 = value;
                 }
             }
         }
@@ -387,19 +618,35 @@ namespace Barcode
             {
             }
 
+            private bool m_Redundancy;
+
             public bool Redundancy
             {
+                get
+                {
+                    return m_Redundancy;
+                }
                 set
                 {
+                    m_Redundancy = value;
                 }
             }
 
+            private Symbol.Barcode.MsiCheckDigitCount m_CheckDigitCount;
+
             public Symbol.Barcode.MsiCheckDigitCount CheckDigitCount
             {
+                get
+                {
+                    return m_CheckDigitCount;
+                }
                 set
                 {
+                    m_CheckDigitCount = value;
                 }
             }
+
+            private Symbol.Barcode.MsiCheckDigitScheme m_CheckDigitScheme;
 
             /// <summary>
             /// The scheme is separate from the count above, and each is chosen from its own
@@ -407,15 +654,27 @@ namespace Barcode
             /// </summary>
             public Symbol.Barcode.MsiCheckDigitScheme CheckDigitScheme
             {
+                get
+                {
+                    return m_CheckDigitScheme;
+                }
                 set
                 {
+                    m_CheckDigitScheme = value;
                 }
             }
 
+            private bool m_ReportCheckDigit;
+
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
         }
@@ -435,12 +694,21 @@ namespace Barcode
             {
             }
 
+            private bool m_ReportCheckDigit;
+
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
+
+            private Symbol.Barcode.PreambleType m_Preamble;
 
             /// <summary>
             /// PreambleType comes from the Symbol.Barcode library, and the grid lists its members
@@ -448,8 +716,13 @@ namespace Barcode
             /// </summary>
             public Symbol.Barcode.PreambleType Preamble
             {
+                get
+                {
+                    return m_Preamble;
+                }
                 set
                 {
+                    m_Preamble = value;
                 }
             }
         }
@@ -461,27 +734,48 @@ namespace Barcode
             {
             }
 
+            private bool m_ReportCheckDigit;
+
             public bool ReportCheckDigit
             {
+                get
+                {
+                    return m_ReportCheckDigit;
+                }
                 set
                 {
+                    m_ReportCheckDigit = value;
                 }
             }
+
+            private Symbol.Barcode.PreambleType m_Preamble;
 
             /// <summary>
             /// The preamble choice uses the same PreambleType enum as in the UPC-A options.
             /// </summary>
             public Symbol.Barcode.PreambleType Preamble
             {
+                get
+                {
+                    return m_Preamble;
+                }
                 set
                 {
+                    m_Preamble = value;
                 }
             }
 
+            private bool m_ConvertToUPCA;
+
             public bool ConvertToUPCA
             {
+                get
+                {
+                    return m_ConvertToUPCA;
+                }
                 set
                 {
+                    m_ConvertToUPCA = value;
                 }
             }
         }
