@@ -69,6 +69,10 @@ public class MarshallerTests
         var utf8 = new StringObject(false);
         utf8.s = "é1";
         Assert.Equal(new byte[] { 0xC3, 0xA9, (byte)'1', 0 }, RoundTrip(utf8, new StringObject(false), 8).Prefix(4));
+        Assert.Equal(2, utf8.Length);
+        var askedAscii = new StringObject(true);
+        askedAscii.s = "é";
+        Assert.Equal(new byte[] { (byte)'?', 0 }, RoundTrip(askedAscii, new StringObject(0), 8).Prefix(2));
         Assert.NotEqual(0, Into(new StringObject("scan"), 4, true));
         Assert.NotEqual(0, Into(new StringObject(0), 0, false));
     }

@@ -135,62 +135,67 @@ namespace AddSymbolComponentsApp
             Type t = Type.GetTypeFromProgID("VisualStudio.DTE.8.0");
             DTE dte = (DTE)Activator.CreateInstance(t, true);	
 
-            // Create a new solution
-            string prefix = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetTempFileName());
-            // The name of a fresh temp file is reused as a unique folder name, e.g. tmp1A2B.tmp
-            // gives %TEMP%\tmp1A2B.
-            string solution = string.Format("{0}{1}", System.IO.Path.GetTempPath(), prefix );
-            Solution2 soln = (dte.Solution as Solution2);
-
-            // Get the WindowsApplication template
-            string cSharpWindowsTemplate = soln.GetProjectTemplate("WindowsApplication.zip", "CSharp");
-
-            // Add a new Windows Application project to the solution
-            soln.AddFromTemplate(cSharpWindowsTemplate, solution, "dummyproj", false);
-
-            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
-            ToolBox tb = w.Object as ToolBox;
-            ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
-            ToolBoxTab tbTab = null;
-            bool flagCreateTab = false;
-            ToolBoxTab symbTab = null;
-
-            // Check to see if the Symbol Tab exists
-            for ( int i = 1; i <= tbTabs.Count; i++)
+            try
             {
-                tbTab = tbTabs.Item(i);
-                if ( tbTab.Name.Equals(tabName))
+                // Create a new solution
+                string prefix = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetTempFileName());
+                // The name of a fresh temp file is reused as a unique folder name, e.g. tmp1A2B.tmp
+                // gives %TEMP%\tmp1A2B.
+                string solution = string.Format("{0}{1}", System.IO.Path.GetTempPath(), prefix );
+                Solution2 soln = (dte.Solution as Solution2);
+
+                // Get the WindowsApplication template
+                string cSharpWindowsTemplate = soln.GetProjectTemplate("WindowsApplication.zip", "CSharp");
+
+                // Add a new Windows Application project to the solution
+                soln.AddFromTemplate(cSharpWindowsTemplate, solution, "dummyproj", false);
+
+                Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
+                ToolBox tb = w.Object as ToolBox;
+                ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
+                ToolBoxTab tbTab = null;
+                bool flagCreateTab = false;
+                ToolBoxTab symbTab = null;
+
+                // Check to see if the Symbol Tab exists
+                for ( int i = 1; i <= tbTabs.Count; i++)
                 {
-                    System.Console.WriteLine("Adding items to the already existing Symbol Technologies tab in VS 2005 toolbox ...");
-                    symbTab = tbTab;
-                    // Despite its name, this flag is true when the tab already exists and so must
-                    // not be created.
-                    flagCreateTab = true;
-                    break;
+                    tbTab = tbTabs.Item(i);
+                    if ( tbTab.Name.Equals(tabName))
+                    {
+                        System.Console.WriteLine("Adding items to the already existing Symbol Technologies tab in VS 2005 toolbox ...");
+                        symbTab = tbTab;
+                        // Despite its name, this flag is true when the tab already exists and so must
+                        // not be created.
+                        flagCreateTab = true;
+                        break;
+                    }
                 }
-            }
 
-            if ( !flagCreateTab )
-            {
-                // Add the symbole tab to the toolbox
-                symbTab = tb.ToolBoxTabs.Add(tabName);
-            }
+                if ( !flagCreateTab )
+                {
+                    // Add the symbole tab to the toolbox
+                    symbTab = tb.ToolBoxTabs.Add(tabName);
+                }
 
-            // Activate the tab
-            symbTab.Activate();
+                // Activate the tab
+                symbTab.Activate();
                        
-            //To find the latest DTCs
-            ListFiles(dtcDir);
+                //To find the latest DTCs
+                ListFiles(dtcDir);
 
-            foreach ( string fileName in lFiles)
-                symbTab.ToolBoxItems.Add(tabName, fileName, vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
+                foreach ( string fileName in lFiles)
+                    symbTab.ToolBoxItems.Add(tabName, fileName, vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
 
-            // Release the List
-            lFiles = null;
-
-            // Close the solution
-            dte.Solution.Close(false);
-            Marshal.ReleaseComObject(dte);
+                // Release the List
+                lFiles = null;
+            }
+            finally
+            {
+                // Close the solution
+                dte.Solution.Close(false);
+                Marshal.ReleaseComObject(dte);
+            }
 
             System.Console.WriteLine("Symbol Controls were added to the VS 2005 toolbox. Please wait ...");
         }
@@ -207,33 +212,38 @@ namespace AddSymbolComponentsApp
             Type t = Type.GetTypeFromProgID("VisualStudio.DTE.8.0");
             DTE dte = (DTE)Activator.CreateInstance(t, true);	
 
-            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
-            ToolBox tb = w.Object as ToolBox;
-            ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
-            ToolBoxTab tbTab = null;
-            bool flagTabNotFound = true;
-
-            // Get the Symbol Tab
-            for ( int i = 1; i <= tbTabs.Count; i++)
+            try
             {
-                tbTab = tbTabs.Item(i);
-                if ( tbTab.Name.Equals(tabName))
+                Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
+                ToolBox tb = w.Object as ToolBox;
+                ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
+                ToolBoxTab tbTab = null;
+                bool flagTabNotFound = true;
+
+                // Get the Symbol Tab
+                for ( int i = 1; i <= tbTabs.Count; i++)
                 {
-                    // Activate the tab
-                    tbTab.Activate();
+                    tbTab = tbTabs.Item(i);
+                    if ( tbTab.Name.Equals(tabName))
+                    {
+                        // Activate the tab
+                        tbTab.Activate();
 
-                    // Delete the tab
-                    tbTab.Delete();
-                    flagTabNotFound = false;
-                    System.Console.WriteLine("Symbol Controls were removed from the VS 2005 toolbox. Please wait ...");
-                    break;
+                        // Delete the tab
+                        tbTab.Delete();
+                        flagTabNotFound = false;
+                        System.Console.WriteLine("Symbol Controls were removed from the VS 2005 toolbox. Please wait ...");
+                        break;
+                    }
                 }
+
+                if ( flagTabNotFound )
+                    System.Console.WriteLine("Symbol Technologies tab doesn't exist in the VS 2005 toolbox. Please wait ...");
             }
-
-            if ( flagTabNotFound )
-                System.Console.WriteLine("Symbol Technologies tab doesn't exist in the VS 2005 toolbox. Please wait ...");
-
-            Marshal.ReleaseComObject(dte);
+            finally
+            {
+                Marshal.ReleaseComObject(dte);
+            }
         }
 
 		private void Register()

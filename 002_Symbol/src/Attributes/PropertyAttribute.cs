@@ -104,7 +104,7 @@ namespace Symbol.Attributes
 		/// List of enumeration values for property.
 		/// </summary>
 		public PropertyValueAttribute[] 
-			ValueList {get{Array etmpArray = GetData(); PropertyValueAttribute[] tmpArray = new PropertyValueAttribute[etmpArray.Length-6]; Array.Copy(etmpArray,6,tmpArray,0,tmpArray.Length); return tmpArray;}}
+			ValueList {get{Array etmpArray = GetData(); PropertyValueAttribute[] tmpArray = new PropertyValueAttribute[Math.Max(etmpArray.Length-6,0)]; Array.Copy(etmpArray,Math.Min(etmpArray.Length,6),tmpArray,0,tmpArray.Length); return tmpArray;}}
 		#endregion
 
 		#region Class access.

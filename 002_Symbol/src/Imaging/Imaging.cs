@@ -237,6 +237,8 @@ namespace Imaging
 				return;
 
 			System.IAsyncResult r;
+			bool fPressRejected = false;
+			bool fCaptured = false;
 			try
 			{
 				// A trigger without a second stage ends in the OperationFailureException handler
@@ -249,6 +251,7 @@ namespace Imaging
 				if(m_isImagerBusy)
 				{
 					OnEventSendErrorMessage("Busy- Ignoring Trigger Press");
+					fPressRejected = true;
 					return;
 				}
 			
@@ -298,6 +301,7 @@ namespace Imaging
                 
                 if(r.AsyncState == null)
 					m_imageTimeOut.Set();
+				fCaptured = true;
 			}
 			catch(InvalidRequestException ex)
 			{
@@ -325,14 +329,15 @@ namespace Imaging
 			}
 			finally
 			{
-				// Runs on every exit from the try block, including the early busy return and every
-				// caught exception.
-				m_isImagerBusy = false;
+				// Runs on every exit from the try block; a rejected busy press leaves the flag to
+				// the capture that set it.
+				if(!fPressRejected)
+					m_isImagerBusy = false;
 			}
 			
-			// Raised after handled errors as well as after success, so subscribers get whatever
-			// m_imageStream holds at that point.
-			if(OnStage2TriggerPress != null)
+			// Raised only after a capture that ended without error; handled errors were reported
+			// through OnStatus instead.
+			if(fCaptured && OnStage2TriggerPress != null)
 				OnStage2TriggerPress(this, m_imageStream);
 
 			

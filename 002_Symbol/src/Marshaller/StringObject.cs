@@ -21,8 +21,8 @@ namespace Symbol.Marshaller
 		/// </summary>
 		public StringObject() 
 		{
-			// A null m_native means IsAscii is false and the s setter writes m_utf8; Length
-			// dereferences m_native and throws on such an object.
+			// A null m_native means IsAscii is false and the s setter writes m_utf8; Length is 0
+			// until a value is set.
 			m_native = null;
 		}
 
@@ -48,13 +48,13 @@ namespace Symbol.Marshaller
 		}
 
 		/// <summary>
-		/// This creates a null strings, specifying string type.
+		/// This creates an empty ASCII string or a null UTF-8 string, specifying string type.
 		/// </summary>
 		/// <remarks>The value must be set later before being used.</remarks>
 		public StringObject(bool p_ascii) 
 		{
 			if (p_ascii)			
-				m_native = null;
+				m_native = "";
 			else
 				m_utf8 = null;
 			return;
@@ -153,7 +153,7 @@ namespace Symbol.Marshaller
 		/// Length of string
 		/// </summary>
 		public int 
-			Length{get {return m_native.Length;}}
+			Length{get {return IsAscii ? m_native.Length : (m_utf8 ?? "").Length;}}
 		#endregion
 	}
 }
