@@ -10,7 +10,7 @@ public class AddSymbolComponentsAppTests
 {
     // The program's build folder beside this one: tests/bin/<Configuration>/net48.
     static readonly string Exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-        "..", "..", "..", "..", "001_AddSymbolComponentsApp", "bin",
+        "..", "..", "..", "..", "AddSymbolComponentsApp", "bin",
         new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48", "AddSymbolComponentsApp.exe"));
 
     static string Run(params string[] args)
