@@ -152,7 +152,7 @@ namespace AddSymbolComponentsApp
 
                 Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
                 ToolBox tb = w.Object as ToolBox;
-                ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
+                ToolBoxTabs tbTabs = tb.ToolBoxTabs;
                 ToolBoxTab tbTab = null;
                 bool flagCreateTab = false;
                 ToolBoxTab symbTab = null;
@@ -216,7 +216,7 @@ namespace AddSymbolComponentsApp
             {
                 Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
                 ToolBox tb = w.Object as ToolBox;
-                ToolBoxTabs tbTabs = (w.Object as ToolBox).ToolBoxTabs;
+                ToolBoxTabs tbTabs = tb.ToolBoxTabs;
                 ToolBoxTab tbTab = null;
                 bool flagTabNotFound = true;
 

@@ -45,7 +45,7 @@ namespace Symbol
 				// Null security attributes; an unnamed event cannot be opened by name from
 				// elsewhere.
 				m_Handle = CreateEvent(
-					 (IntPtr)0,
+					 IntPtr.Zero,
 					 p_ManualReset,
 					 p_Initialized,
 					 null
@@ -58,7 +58,7 @@ namespace Symbol
 			{
 				// A named event can be opened by other processes using the same name.
 				m_Handle = CreateEvent(
-					 (IntPtr)0,
+					 IntPtr.Zero,
 					 p_ManualReset,
 					 p_Initialized,
 					 p_Name

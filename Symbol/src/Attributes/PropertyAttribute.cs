@@ -54,8 +54,7 @@ namespace Symbol.Attributes
 				// Owner and property names are logged so that a property lacking its tags can be
 				// found.
 				Symbol.Debug.WriteLine(m_owner.GetType().Name +":"+ this.GetType().Name);
-				Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-				throw ex;
+				throw new OperationFailureException();
 			}
 
 			// Attributes are read by position: name, help, type and read-only, then range at 4,
@@ -138,8 +137,7 @@ namespace Symbol.Attributes
 				{
 					// Non-enumeration properties have no value strings; HasValueStrings can be
 					// checked first.
-					Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-					throw ex;
+					throw new OperationFailureException();
 				}
 			}
 		}
@@ -213,15 +211,13 @@ namespace Symbol.Attributes
 		{
 			if (!IsEnum)
 			{
-				Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-				throw ex;
+				throw new OperationFailureException();
 			}
 			// Valid indexes run from 0 to ValueStrings.Length - 1; with 3 values, 0 to 2 are
 			// accepted and 3 throws.
 			if (iValue < 0 || iValue >= this.ValueStrings.Length )
 			{
-				Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-				throw ex;
+				throw new OperationFailureException();
 			}
 
 	
@@ -242,13 +238,11 @@ namespace Symbol.Attributes
 			// must be of a type that has this property, or reflection throws.
 			if (!IsEnum)
 			{
-				Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-				throw ex;
+				throw new OperationFailureException();
 			}
 			if (iValue < 0 || iValue >= this.ValueStrings.Length )
 			{
-				Symbol.Exceptions.OperationFailureException ex = new OperationFailureException();
-				throw ex;
+				throw new OperationFailureException();
 
 			}
 

@@ -36,7 +36,7 @@ namespace Symbol.Marshaller
 				// A zero pointer is ignored, so callers may free without checking first.
 				if (ptr == IntPtr.Zero) 
 					return;
-				Marshal.FreeHGlobal((IntPtr)ptr);
+				Marshal.FreeHGlobal(ptr);
 				return;
 		}
 		#endregion

@@ -73,7 +73,7 @@ namespace Symbol.Marshaller
 		protected override void WndProc(ref Microsoft.WindowsCE.Forms.Message m)
 		{
 			// Every other message is dropped without reaching the base handler.
-			if ((int)m.Msg == WM_SYMBOL)			// IS THIS YOU
+			if (m.Msg == WM_SYMBOL)			// IS THIS YOU
 			{   
 				Notify(EventArgs.Empty);
 			}
