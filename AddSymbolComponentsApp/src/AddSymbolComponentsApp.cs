@@ -154,7 +154,7 @@ namespace AddSymbolComponentsApp
                 ToolBox tb = w.Object as ToolBox;
                 ToolBoxTabs tbTabs = tb.ToolBoxTabs;
                 ToolBoxTab tbTab = null;
-                bool flagCreateTab = false;
+                bool flagTabFound = false;
                 ToolBoxTab symbTab = null;
 
                 // Check to see if the Symbol Tab exists
@@ -165,14 +165,12 @@ namespace AddSymbolComponentsApp
                     {
                         System.Console.WriteLine("Adding items to the already existing Symbol Technologies tab in VS 2005 toolbox ...");
                         symbTab = tbTab;
-                        // Despite its name, this flag is true when the tab already exists and so must
-                        // not be created.
-                        flagCreateTab = true;
+                        flagTabFound = true;
                         break;
                     }
                 }
 
-                if ( !flagCreateTab )
+                if ( !flagTabFound )
                 {
                     // Add the symbole tab to the toolbox
                     symbTab = tb.ToolBoxTabs.Add(tabName);

@@ -103,7 +103,7 @@ namespace Symbol.Attributes
 		/// List of enumeration values for property.
 		/// </summary>
 		public PropertyValueAttribute[] 
-			ValueList {get{Array etmpArray = GetData(); PropertyValueAttribute[] tmpArray = new PropertyValueAttribute[Math.Max(etmpArray.Length-6,0)]; Array.Copy(etmpArray,Math.Min(etmpArray.Length,6),tmpArray,0,tmpArray.Length); return tmpArray;}}
+			ValueList {get{Array data = GetData(); PropertyValueAttribute[] tmpArray = new PropertyValueAttribute[Math.Max(data.Length-6,0)]; Array.Copy(data,Math.Min(data.Length,6),tmpArray,0,tmpArray.Length); return tmpArray;}}
 		#endregion
 
 		#region Class access.
